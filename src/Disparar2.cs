@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Disparar2 : MonoBehaviour
+{
+    public Rigidbody projectile;
+
+    public int speed;
+
+    public Disparar2()
+    {
+        speed = 20;
+    }
+
+    public virtual void Update()
+    {
+        // True on every frame the button is held, so one projectile spawns per frame.
+        if (Input.GetKey(KeyCode.Mouse0))
+        {
+            Rigidbody rigidbody = (Rigidbody)UnityEngine.Object.Instantiate(projectile, transform.position, transform.rotation);
+            rigidbody.velocity = transform.TransformDirection(new Vector3(0f, 0f, speed));
+            // It spawns inside the shooter, so ignoring the root's collider prevents an immediate
+            // hit.
+            Physics.IgnoreCollision(rigidbody.collider, transform.root.collider);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

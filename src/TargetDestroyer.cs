@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class TargetDestroyer : MonoBehaviour
+{
+    private int vObjsDestruidos;
+    public string vNombreEscenaInterstitial = "sceneInterstitial";
+    public GameObject vBomba;
+
+    public void Start()
+    {
+        if (PlayerPrefs.HasKey("Record"))
+        {
+            // The counter is still zero here, so an existing record resets to 0.
+            PlayerPrefs.SetInt("Record", vObjsDestruidos);
+            PlayerPrefs.Save();
+        }
+    }
+
+    public void OnCollisionEnter(Collision Colisionando)
+    {
+        // Unity names bomb copies with a "(Clone)" suffix; those are destroyed uncounted.
+        if (Colisionando.gameObject.name != vBomba.name + "(Clone)")
+        {
+            Destroy(Colisionando.gameObject);
+            vObjsDestruidos++;
+        }
+        else
+        {
+            Destroy(Colisionando.gameObject);
+        }
+    }
+}
