@@ -9,7 +9,7 @@ using UnityEngine;
 public class LevelSelect : MonoBehaviour
 {
     // Declaramos un array de tipo Audio Clip para almacenar los audios
-    public AudioClip[] vPedos = new AudioClip[27];
+    public AudioClip[] vPedos = new AudioClip[30];
     private GameObject ObjCamara;
     private AudioSource ObjCamaraAS;
 

@@ -29,12 +29,11 @@ public class Menu : MonoBehaviour
             PlayerPrefs.Save();
         }
 
-        audio.Play();
-        // The saved level is only read after the intro clip finishes, so LAST pressed earlier gets
-        // a null scene name.
-        yield return new WaitForSeconds(audio.clip.length);
-
+        // The saved level is read before the intro clip, so LAST works while it plays.
         vNombreEscenaActual = PlayerPrefs.GetString("NivelActual");
+
+        audio.Play();
+        yield return new WaitForSeconds(audio.clip.length);
 
     }
 

@@ -49,9 +49,8 @@ public class PlayerDestruido : MonoBehaviour {
 				Instantiate (vEfectoDestruccion,(transform.position), (transform.rotation));
 				vEnergia -= vPerdidaEnergia;
 				
-				// The alarm plays only when 0 < energy <= threshold; at exactly 0 no hit sound
-				// plays.
-				if (vEnergia <= vNivelEnergiaActivaAlarma && vEnergia > 0) {
+				// The alarm plays when 0 <= energy <= threshold.
+				if (vEnergia <= vNivelEnergiaActivaAlarma && vEnergia >= 0) {
 					audio.clip = vSonidoEnergiaBaja;
 					audio.Play();
 				}

@@ -48,9 +48,9 @@ public class RayoDetectaColision2 : MonoBehaviour
         Debug.DrawRay(this.transform.position, this.vDistancia * this.vDireccion, Color.cyan);
         if (Physics.Raycast(this.transform.position, this.vDireccion, this.vDistancia) && this.vTiempoEspera < 0)
         {
-            // Unlike the other turrets, this one does not ignore collisions between the bullet and
-            // its own collider.
             this.bala = (Rigidbody) UnityEngine.Object.Instantiate(this.proyectilBala1, this.transform.position, this.transform.rotation);
+            // Stops the new bullet from hitting the turret's own root collider at spawn.
+            Physics.IgnoreCollision(this.bala.collider, this.transform.root.collider, true);
             if (this.vRayoAtras)
             {
                 this.audio.Play();

@@ -85,18 +85,16 @@ public class Recursos : UnityEngine.MonoBehaviour
             fUpdateInfoHuevos();
         }
 
-        // Needs exact equality with both totals, so passing one target, such as eggs earned from
-        // flies, stops the end scene from loading.
-        if (vEstrellas == vCantidadEstrellas && vHuevos == vCantidadHuevos)
+        // Reaching both totals loads the end scene, also when flies gave extra stars or eggs.
+        if (vEstrellas >= vCantidadEstrellas && vHuevos >= vCantidadHuevos)
             UnityEngine.Application.LoadLevel("Final");
 
         if (vObjChoca.gameObject.tag == "Medicina")
         {
             vEner = vScriptPlayerDestruido.vEnergia;
-            // Energy rises by 2: +1 here and +1 more from the post-increment, while the bar
-            // receives the value after the first +1.
+            // Energy rises by 1 and the bar shows the new value.
             vScriptPlayerDestruido.vEnergia = vScriptPlayerDestruido.vEnergia + 1;
-            vScriptPlayerDestruido.fSetBarraEnergia(vScriptPlayerDestruido.vEnergia++);
+            vScriptPlayerDestruido.fSetBarraEnergia(vScriptPlayerDestruido.vEnergia);
         }
 
         if (vObjChoca.gameObject.tag == "NLevel")

@@ -8,9 +8,9 @@ public class TargetDestroyer : MonoBehaviour
 
     public void Start()
     {
-        if (PlayerPrefs.HasKey("Record"))
+        if (!PlayerPrefs.HasKey("Record"))
         {
-            // The counter is still zero here, so an existing record resets to 0.
+            // A missing record is seeded with the counter, still zero here.
             PlayerPrefs.SetInt("Record", vObjsDestruidos);
             PlayerPrefs.Save();
         }

@@ -143,13 +143,13 @@ namespace UnityEngine
     {
         public static GUISkin skin = new GUISkin();
         internal static Vector2? click;
-        public static readonly List<(Rect rect, string text, Texture image, GUIStyle style)> drawn = new List<(Rect, string, Texture, GUIStyle)>();
+        public static readonly List<(Rect rect, string text, Texture image, int fontSize)> drawn = new List<(Rect, string, Texture, int)>();
 
         internal static void Reset() { skin = new GUISkin(); click = null; drawn.Clear(); }
 
         static bool Draw(Rect rect, string text, Texture image, GUIStyle style)
         {
-            drawn.Add((rect, text, image, style));
+            drawn.Add((rect, text, image, style?.fontSize ?? 0));
             return click.HasValue && rect.Contains(click.Value);
         }
 

@@ -52,9 +52,11 @@ namespace UnityEngine
         public Renderer renderer => GetComponent<Renderer>();
         public Animation animation => GetComponent<Animation>();
 
-        public T AddComponent<T>() where T : Component
+        public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
+
+        public Component AddComponent(Type type)
         {
-            var c = (T)Activator.CreateInstance(typeof(T), true);
+            var c = (Component)Activator.CreateInstance(type, true);
             c.gameObject = this;
             components.Add(c);
             return c;
@@ -67,6 +69,7 @@ namespace UnityEngine
         public static GameObject Find(string name) => Host.Live().FirstOrDefault(g => g.name == name);
         public static GameObject FindGameObjectWithTag(string tag) => Host.Live().FirstOrDefault(g => g.tag == tag);
         public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
+        public static GameObject[] FindGameObjectsWithTag(string tag) => Host.Live().Where(g => g.tag == tag).ToArray();
 
         /// <summary>Calls the named method on every component, with the argument where it takes one.</summary>
         public void SendMessage(string method, object value = null)

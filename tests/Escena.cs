@@ -22,12 +22,18 @@ public abstract class Escena
 		return a;
 	}
 
+	protected static GameObject Cosa(string name, string tag = "Untagged")
+	{
+		var g = Obj(name, tag);
+		g.AddComponent<Collider>();
+		return g;
+	}
+
 	/// <summary>An inactive object with a body and a collider, kept to be copied.</summary>
 	protected static GameObject Prefab(string name, string tag = "Untagged")
 	{
-		var g = Obj(name, tag);
+		var g = Cosa(name, tag);
 		g.AddComponent<Rigidbody>();
-		g.AddComponent<Collider>();
 		g.active = false;
 		return g;
 	}
