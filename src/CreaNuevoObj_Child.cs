@@ -16,10 +16,10 @@ public class CreaNuevoObj_Child : MonoBehaviour {
 	public void creaNuevo () {
 		// The int range excludes Length, so every index is valid.
 		vObjActual = Random.Range(0,vGameObjects.Length);			
-		Instantiate(vGameObjects[vObjActual],(gameObject.transform.position),(vGameObjects[vObjActual].transform.rotation));
-		// Makes an object found by the prefab's tag a child of this spawner.
-		GameObject.FindGameObjectWithTag(vGameObjects[vObjActual].tag).transform.parent = gameObject.transform;
-		Physics.IgnoreCollision(vGameObjects[vObjActual].collider,gameObject.transform.collider, true);
+		GameObject vObjNuevo = (GameObject)Instantiate(vGameObjects[vObjActual],(gameObject.transform.position),(vGameObjects[vObjActual].transform.rotation));
+		// Makes the new copy a child of this spawner.
+		vObjNuevo.transform.parent = gameObject.transform;
+		Physics.IgnoreCollision(vObjNuevo.collider,gameObject.transform.collider, true);
 		// A new random delay is drawn for each spawn.
 		vTiempoCreaNuevo = Random.Range(vTiempoDesde,vTiempoHasta);
 		Invoke ("creaNuevo",vTiempoCreaNuevo);

@@ -50,15 +50,14 @@ public class ParedConGuardias_Fx : MonoBehaviour
             {
                 // The clone is spawned at the wall's position and rotation before the wall is
                 // destroyed.
-                UnityEngine.Object.Instantiate(vEfectoDestruccion, transform.position, transform.rotation);
-                // Play is called on the prefab, not on the spawned clone.
-                vEfectoDestruccion.audio.Play();
+                GameObject vCloneFxDestruccion = (GameObject)UnityEngine.Object.Instantiate(vEfectoDestruccion, transform.position, transform.rotation);
+                // Play is called on the spawned clone.
+                vCloneFxDestruccion.audio.Play();
                 // Unity names instances "<name>(Clone)"; e.g. an effect prefab named Boom gives
                 // "Boom(Clone)".
-                vNombreCloneFxDestruccion = vEfectoDestruccion.name + "(Clone)";
-                // Find returns the first match by name, so with several walls breaking this may
-                // time out an older clone.
-                UnityEngine.Object.Destroy(GameObject.Find(vNombreCloneFxDestruccion),vTiempoDestruccionEfecto);
+                vNombreCloneFxDestruccion = vCloneFxDestruccion.name;
+                // The clone just made is the one timed out, even with several walls breaking.
+                UnityEngine.Object.Destroy(vCloneFxDestruccion,vTiempoDestruccionEfecto);
                 UnityEngine.Object.Destroy(gameObject);
             }
             

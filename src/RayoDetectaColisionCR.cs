@@ -31,10 +31,9 @@ public class RayoDetectaColisionCR : UnityEngine.MonoBehaviour
         {
             UnityEngine.Debug.Log(vRayHitInfo.collider.name);
 
-            // Destroys the first object found with tag "Obstaculo", which need not be the one the
-            // ray hit.
+            // Destroys the "Obstaculo" the ray hit.
             if (vRayHitInfo.collider.tag == "Obstaculo")
-                UnityEngine.Object.Destroy(UnityEngine.GameObject.FindGameObjectWithTag(vRayHitInfo.collider.tag));
+                UnityEngine.Object.Destroy(vRayHitInfo.collider.gameObject);
         }
 
         vTiempoEspera = vFrameDefaultEspera;

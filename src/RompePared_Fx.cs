@@ -27,13 +27,11 @@ public class RompePared_Fx : MonoBehaviour
             ++this.vCantidadImpactos;
             if (this.vCantidadDisparosSoporta == this.vCantidadImpactos)
             {
-                UnityEngine.Object.Instantiate(this.vEfectoDestruccion, this.transform.position, this.transform.rotation);
-                // Plays the audio on the prefab reference, not on the spawned copy.
-                this.vEfectoDestruccion.audio.Play();
-                // Find returns one object with the clone name. With several effects in the scene,
-                // it may not be the one just made.
-                this.vNombreCloneFxDestruccion = this.vEfectoDestruccion.name + "(Clone)";
-                UnityEngine.Object.Destroy(GameObject.Find(this.vNombreCloneFxDestruccion), this.vTiempoDestruccionEfecto);
+                // Plays the audio on the spawned copy and times out that same copy.
+                GameObject vCloneFxDestruccion = (GameObject)UnityEngine.Object.Instantiate(this.vEfectoDestruccion, this.transform.position, this.transform.rotation);
+                vCloneFxDestruccion.audio.Play();
+                this.vNombreCloneFxDestruccion = vCloneFxDestruccion.name;
+                UnityEngine.Object.Destroy(vCloneFxDestruccion, this.vTiempoDestruccionEfecto);
                 UnityEngine.Object.Destroy(this.gameObject);
             }
         }

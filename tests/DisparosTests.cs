@@ -154,6 +154,7 @@ public class DisparosTests : Escena
 	{
 		Puesto<RayoDetectaColisionCR>("Rayo", 0, 0, 0).vDireccion = new Vector3(1, 0, 0);
 		var muro = En("Muro", 3, 0, 0);
+		En("Caja", 3, 5, 0).tag = "Obstaculo";
 		En("Roca", 5, 0, 0).tag = "Obstaculo";
 		var nave = Puesto<RayoDetectaColisionCR_NaveEnemiga>("Nave", 0, 10, 0);
 		nave.vDireccion = new Vector3(-1, 0, 0);
@@ -166,6 +167,7 @@ public class DisparosTests : Escena
 		Object.Destroy(muro);
 		Host.Frame(2);
 		Assert.Null(GameObject.Find("Roca"));
+		Assert.NotNull(GameObject.Find("Caja"));
 		var misil = GameObject.FindWithTag("Misil");
 		Assert.Equal(new Vector3(-15, 0, 0), misil.rigidbody.velocity);
 		Assert.True(Physics.GetIgnoreCollision(misil.collider, nave.collider));
@@ -249,22 +251,43 @@ public class DisparosTests : Escena
 		var pared = Nuevo<RompePared>("Pared");
 		pared.vNombreBala = "Bala(Clone)";
 		pared.vCantidadDisparosSoporta = 2;
-		var paredFx = Nuevo<RompePared_Fx>("ParedFx");
-		paredFx.vNombreBala = "Bala(Clone)";
-		paredFx.vEfectoDestruccion = Prefab("Polvo");
-		Sonido(paredFx.vEfectoDestruccion.transform);
+		var polvo = Polvo();
+		var paredesFx = new[] { Puesto<RompePared_Fx>("ParedFx", 0, 0, 0), Puesto<RompePared_Fx>("ParedFx", 50, 1, 0) };
+		foreach (var p in paredesFx) (p.vNombreBala, p.vEfectoDestruccion) = ("Bala(Clone)", polvo);
 		Host.Collide(pared.gameObject, Cosa("Roca"));
 		Host.Collide(pared.gameObject, Cosa("Bala(Clone)"));
 		Host.Frame();
 		Assert.NotNull(GameObject.Find("Pared"));
 		Host.Collide(pared.gameObject, Cosa("Bala(Clone)"));
-		Host.Collide(paredFx.gameObject, Cosa("Bala(Clone)"));
-		Assert.Equal(1, paredFx.vEfectoDestruccion.audio.plays);
 		Host.Frame();
 		Assert.Null(GameObject.Find("Pared"));
-		Assert.Null(GameObject.Find("ParedFx"));
-		Assert.NotNull(GameObject.Find("Polvo(Clone)"));
-		Host.Frame(25);
+		RompeDosParedes(paredesFx[0], paredesFx[1], polvo);
+	}
+
+	static GameObject Polvo()
+	{
+		var polvo = Prefab("Polvo");
+		Sonido(polvo.transform);
+		return polvo;
+	}
+
+	/// <summary>Breaks two one-hit walls 0.2 s apart: each leaves its own effect where it stood, with its
+	/// sound playing, and each effect goes 0.5 s after its break.</summary>
+	static void RompeDosParedes(Component a, Component b, GameObject polvo)
+	{
+		Host.Collide(a.gameObject, Cosa("Bala(Clone)"));
+		Host.Frame(10);
+		Host.Collide(b.gameObject, Cosa("Bala(Clone)"));
+		Host.Frame();
+		Assert.Null(GameObject.Find(a.name));
+		Assert.Null(GameObject.Find(b.name));
+		var efectos = GameObject.FindGameObjectsWithTag("Untagged").Where(g => g.name == "Polvo(Clone)").ToArray();
+		Assert.Equal(new[] { a.transform.position, b.transform.position }, efectos.Select(e => e.transform.position));
+		Assert.All(efectos, e => Assert.Equal(1, e.audio.plays));
+		Assert.Equal(0, polvo.audio.plays);
+		Host.Frame(15);
+		Assert.Equal(new[] { efectos[1] }, GameObject.FindGameObjectsWithTag("Untagged").Where(g => g.name == "Polvo(Clone)"));
+		Host.Frame(10);
 		Assert.Null(GameObject.Find("Polvo(Clone)"));
 	}
 
@@ -273,24 +296,23 @@ public class DisparosTests : Escena
 	{
 		var guardia = Cosa("Guardia", "Guardia");
 		var pared = Nuevo<ParedConGuardias>("Pared");
-		var paredFx = Nuevo<ParedConGuardias_Fx>("ParedFx");
-		paredFx.vEfectoDestruccion = Prefab("Polvo");
-		Sonido(paredFx.vEfectoDestruccion.transform);
+		var polvo = Polvo();
+		var paredesFx = new[] { Puesto<ParedConGuardias_Fx>("ParedFx", 0, 0, 0), Puesto<ParedConGuardias_Fx>("ParedFx", 50, 1, 0) };
 		(pared.vGuardia1, pared.vGuardia2, pared.vGuardia3, pared.vGuardia4, pared.vNombreBala) = (guardia, guardia, guardia, guardia, "Bala(Clone)");
-		(paredFx.vGuardia1, paredFx.vGuardia2, paredFx.vGuardia3, paredFx.vGuardia4, paredFx.vNombreBala) = (guardia, guardia, guardia, guardia, "Bala(Clone)");
+		foreach (var p in paredesFx)
+			(p.vGuardia1, p.vGuardia2, p.vGuardia3, p.vGuardia4, p.vNombreBala, p.vEfectoDestruccion) = (guardia, guardia, guardia, guardia, "Bala(Clone)", polvo);
 		Host.Frame();
 		Host.Collide(pared.gameObject, Cosa("Bala(Clone)"));
-		Host.Collide(paredFx.gameObject, Cosa("Bala(Clone)"));
+		Host.Collide(paredesFx[0].gameObject, Cosa("Bala(Clone)"));
 		Host.Frame();
 		Assert.NotNull(GameObject.Find("Pared"));
+		Assert.NotNull(GameObject.Find("ParedFx"));
 		Object.Destroy(guardia);
 		Host.Frame();
 		Host.Collide(pared.gameObject, Cosa("Bala(Clone)"));
-		Host.Collide(paredFx.gameObject, Cosa("Bala(Clone)"));
 		Host.Frame();
 		Assert.Null(GameObject.Find("Pared"));
-		Assert.Null(GameObject.Find("ParedFx"));
-		Assert.NotNull(GameObject.Find("Polvo(Clone)"));
+		RompeDosParedes(paredesFx[0], paredesFx[1], polvo);
 	}
 
 	[Fact]
@@ -317,8 +339,6 @@ public class DisparosTests : Escena
 		nido.vGameObjects = new[] { Prefab("Cria", "Cria") };
 		Host.Frame();
 		Assert.Equal(1, Cuantos("Nave3"));
-		Assert.Equal(nido.transform, GameObject.FindWithTag("Cria").transform.parent);
-		Assert.True(Physics.GetIgnoreCollision(nido.vGameObjects[0].collider, nido.collider));
 		activo.gameObject.active = false;
 		Host.Frame(49);
 		Assert.Equal(0, Cuantos("Nave1"));
@@ -329,6 +349,7 @@ public class DisparosTests : Escena
 		Assert.InRange(Cuantos("Nave2"), 1, 6);
 		Assert.All(GameObject.FindGameObjectsWithTag("Nave2"), g => Assert.Contains(g.name, new[] { "A(Clone)", "B(Clone)" }));
 		Assert.InRange(Cuantos("Cria"), 2, 6);
+		Assert.All(GameObject.FindGameObjectsWithTag("Cria"), g => Assert.True(g.transform.parent == nido.transform && Physics.GetIgnoreCollision(g.collider, nido.collider)));
 		Assert.Equal(1, Cuantos("Nave3"));
 	}
 }
