@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Shared click counter that PuntoAdicional raises.
+/// Shared click counter that PuntoAdicional raises and RegistraRecord saves as the record.
 /// </summary>
 [System.Serializable]
 public class Conteo : MonoBehaviour {

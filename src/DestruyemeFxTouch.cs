@@ -5,6 +5,7 @@ public class DestruyemeFxTouch : MonoBehaviour {
 	public GameObject vEfectoDestruccion;
 	public AudioClip vAudioAplastaMosca;
 	Recursos vScriptRecursos;
+	bool vAplastada;
 	
 	public void Start() {
 		// Needs an object named "root" carrying Recursos.
@@ -12,9 +13,12 @@ public class DestruyemeFxTouch : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Tapping the fly updates the squashed counter at once and removes the fly 0.3 s later.
+	/// Tapping the fly updates the squashed counter at once and removes the fly 0.3 s later; taps
+	/// within that delay are ignored.
 	/// </summary>
 	public IEnumerator OnMouseDown() {
+		if (vAplastada) yield break;
+		vAplastada = true;
 		audio.clip = vAudioAplastaMosca;
 		audio.loop = false;
 		audio.Play();

@@ -21,6 +21,10 @@ public class EnemigoPersigueDispara : MonoBehaviour
 	public int speed = 20;
 	//Esta variable almacenará la velocidad de disparo del disparador automático
 
+	public float vTiempoEntreDisparos = 0.5f;
+	//Segundos que espera entre un disparo y el siguiente
+	private float vProximoDisparo;
+
 
 		
 	public void OnTriggerStay ()
@@ -34,16 +38,19 @@ public class EnemigoPersigueDispara : MonoBehaviour
 				//En este caso la translación será hacia delante en el eje z, que indica que siempre avanzará para adelante
 				Quaternion rotacion = Quaternion.LookRotation (Player.position - transform.position);
 				// OnTriggerStay runs once per physics step for each overlapping collider, so
-				// turning, moving and shooting repeat that often.
+				// turning and moving repeat that often; shots wait vTiempoEntreDisparos.
 				transform.rotation = Quaternion.Slerp (transform.rotation, rotacion, damp * Time.deltaTime);
 				transform.Translate (0, 0, velocidadePerseguidor * Time.deltaTime);
 				
-				//Esta variable será el objeto disparado, cuando queramos que dispare almacenará un disparo en la variable creada para eso en las primeras líneas del script
-				Rigidbody bala = Instantiate (projectile, transform.position, transform.rotation) as Rigidbody;
-				//Con "TransformDirection" hacemos que siempre vaya para adelante, usamos "speed" para indicar que la velocidad es la indicada en la variable
-				bala.velocity = transform.TransformDirection (new Vector3(0,0,speed));
-				// Con el "Physics.IgnoreCollision" hacemos que no chocen objeto-objetodisparado
-				Physics.IgnoreCollision (bala.collider, transform.root.collider);
+				if (Time.time >= vProximoDisparo) {
+					vProximoDisparo = Time.time + vTiempoEntreDisparos;
+					//Esta variable será el objeto disparado, cuando queramos que dispare almacenará un disparo en la variable creada para eso en las primeras líneas del script
+					Rigidbody bala = Instantiate (projectile, transform.position, transform.rotation) as Rigidbody;
+					//Con "TransformDirection" hacemos que siempre vaya para adelante, usamos "speed" para indicar que la velocidad es la indicada en la variable
+					bala.velocity = transform.TransformDirection (new Vector3(0,0,speed));
+					// Con el "Physics.IgnoreCollision" hacemos que no chocen objeto-objetodisparado
+					Physics.IgnoreCollision (bala.collider, transform.root.collider);
+				}
 				
 				//Si no está lejos dispara
 			}

@@ -13,9 +13,9 @@ public class MensajeBotonCronometro : MonoBehaviour {
  	private float segs ;
  	
 	public void Update() {
- 		// Time.time counts from game start, not scene load.
- 		segs = Time.time%60;
- 		mins = (int)(Time.time / 60);
+ 		// Counts from the level's load, not from game start.
+ 		segs = Time.timeSinceLevelLoad%60;
+ 		mins = (int)(Time.timeSinceLevelLoad / 60);
 	}
 			 	
 	public void OnGUI () {

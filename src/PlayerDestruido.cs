@@ -26,6 +26,7 @@ public class PlayerDestruido : MonoBehaviour {
 	
 	Recursos vScriptRecursos;
 	LlamarRequestInterstitial vScriptInterstitial;
+	bool vMuriendo;
 	
 	public void Start() {
 		// vEnergiaAux keeps the starting energy as the ceiling for the bar.
@@ -72,6 +73,9 @@ public class PlayerDestruido : MonoBehaviour {
 	}
 	
 	public IEnumerator fPlayerMuere (){
+		// The player dies once, even if more hits arrive during the one-second wait.
+		if (vMuriendo) yield break;
+		vMuriendo = true;
 		
 		audio.clip = vSonidoPlayerDestruido;
 		audio.Play();

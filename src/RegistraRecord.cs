@@ -13,8 +13,8 @@ public class RegistraRecord : MonoBehaviour
     {}
 
     /// <summary>
-    /// Saves vRecordActual only when it is strictly greater than the stored best. The scene changes
-    /// after the click sound ends.
+    /// Saves the points counted in Conteo only when they are strictly greater than the stored best.
+    /// The scene changes after the click sound ends.
     /// </summary>
     public IEnumerator OnMouseDown()
     {
@@ -29,6 +29,7 @@ public class RegistraRecord : MonoBehaviour
             this.vRecord = PlayerPrefs.GetInt("Record");
         }
 
+        this.vRecordActual = Conteo.vConteo;
         if (this.vRecordActual > this.vRecord)
         {
             PlayerPrefs.SetInt("Record", this.vRecordActual);

@@ -18,7 +18,7 @@ public class RespuestaHomeBackButtoms2 : UnityEngine.MonoBehaviour
     {
         if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.Home)) 
             UnityEngine.Application.Quit();
-        if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.Escape)) 
+        if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape)) 
             UnityEngine.Application.LoadLevel(vBackScene);
     }
 

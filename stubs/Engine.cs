@@ -262,7 +262,7 @@ namespace UnityEngine
         /// <summary>Host side: true once Quit was called.</summary>
         public static bool quit;
 
-        public static void LoadLevel(string name) { loadedLevelName = name; Console.WriteLine("LoadLevel: " + name); }
+        public static void LoadLevel(string name) { loadedLevelName = name; Time.levelLoad = Time.time; Console.WriteLine("LoadLevel: " + name); }
         public static void LoadLevel(int index) { loadedLevel = index; LoadLevel(index.ToString()); }
         public static void Quit() { quit = true; Console.WriteLine("Quit"); }
     }

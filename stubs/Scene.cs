@@ -156,6 +156,8 @@ namespace UnityEngine
         public static float deltaTime = 0.02f;
         public static float time;
         public static int frameCount;
+        internal static float levelLoad;
+        public static float timeSinceLevelLoad => time - levelLoad;
     }
 
     /// <summary>
@@ -175,7 +177,7 @@ namespace UnityEngine
         public static void Reset()
         {
             objects.Clear(); destroys.Clear(); invokes.Clear(); coroutines.Clear();
-            Time.time = 0; Time.frameCount = 0;
+            Time.time = 0; Time.frameCount = 0; Time.levelLoad = 0;
             Input.Reset(); GUI.Reset(); Physics.ignored.Clear(); PlayerPrefs.DeleteAll();
             Application.loadedLevelName = ""; Application.loadedLevel = 0; Application.quit = false;
             Screen.SetResolution(800, 600, true);

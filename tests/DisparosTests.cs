@@ -111,6 +111,11 @@ public class DisparosTests : Escena
 		Assert.True(dardo.rigidbody.velocity.y < 0);
 		Assert.True(perseguidor.transform.position.y < 10);
 		Assert.True(Physics.GetIgnoreCollision(dardo.collider, perseguidor.collider));
+		Host.Trigger(perseguidor.gameObject, cocoon, "OnTriggerStay");
+		Assert.Single(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == "Dardo(Clone)");
+		Host.Frame(26);
+		Host.Trigger(perseguidor.gameObject, cocoon, "OnTriggerStay");
+		Assert.Equal(2, GameObject.FindGameObjectsWithTag("Untagged").Count(g => g.name == "Dardo(Clone)"));
 	}
 
 	[Fact]

@@ -231,14 +231,19 @@ public class MenusTests : Escena
 		var registro = Nuevo<RegistraRecord>();
 		Sonido(registro, 0.2f);
 		registro.vSceneSalir = "Menu";
+		Conteo.vConteo = 0;
 		registro.gameObject.SendMessage("OnMouseDown");
 		Assert.Equal(0, PlayerPrefs.GetInt("Record"));
 		Assert.True(PlayerPrefs.HasKey("Record"));
 		Host.Frame(11);
 		Assert.Equal("Menu", Application.loadedLevelName);
 		PlayerPrefs.SetInt("Record", 7);
+		Conteo.vConteo = 5;
 		registro.gameObject.SendMessage("OnMouseDown");
 		Assert.Equal(7, PlayerPrefs.GetInt("Record"));
+		Conteo.vConteo = 9;
+		registro.gameObject.SendMessage("OnMouseDown");
+		Assert.Equal(9, PlayerPrefs.GetInt("Record"));
 	}
 
 	[Fact]

@@ -151,8 +151,9 @@ public class NivelAranaTests : Escena
 		golpeada.vMisDestructores = new[] { Prefab("Tela", "TelaArana") };
 		Host.Frame();
 		moscas[0].SendMessage("OnMouseDown");
+		moscas[0].SendMessage("OnMouseDown");
 		Assert.Equal("aplasta", moscas[0].audio.played.name);
-		Assert.NotNull(GameObject.Find("Aplastada(Clone)"));
+		Assert.Single(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == "Aplastada(Clone)");
 		Assert.Equal("3   1", Hud());
 		Host.Frame(16);
 		Assert.Equal(13, GameObject.FindGameObjectsWithTag("Untagged").Count(g => g.name == "Mosca"));
