@@ -16,7 +16,7 @@ public class DestruyemeFx_EnergiaPlayer : MonoBehaviour {
 			vEnergia -= vPerdidaEnergia;
 			// Death happens below zero. With 10 energy and a loss of 3, the fourth hit (-2) loads
 			// the scene.
-			if (vEnergia < (0)) {
+			if (vEnergia < 0) {
 
 	 			yield return new WaitForSeconds(0.5f);
 				Application.LoadLevel (vSceneInsterstitial);

@@ -37,16 +37,16 @@ public class Posicionar1GuiTexture : MonoBehaviour
         // pixelInset is a Rect struct. Each field has to be copied out, changed and written back,
         // or the change is lost.
         var insetX = this.vbotonGuiTexture.guiTexture.pixelInset;
-        insetX.x = (float) (UnityEngine.Screen.width * this.vPor100PosX);
+        insetX.x = UnityEngine.Screen.width * this.vPor100PosX;
         this.vbotonGuiTexture.guiTexture.pixelInset = insetX;
         var insetY = this.vbotonGuiTexture.guiTexture.pixelInset;
-        insetY.y = (float) (UnityEngine.Screen.height * this.vPor100PosY);
+        insetY.y = UnityEngine.Screen.height * this.vPor100PosY;
         this.vbotonGuiTexture.guiTexture.pixelInset = insetY;
         var insetWidth = this.vbotonGuiTexture.guiTexture.pixelInset;
-        insetWidth.width = (float) (UnityEngine.Screen.width * this.vAncho);
+        insetWidth.width = UnityEngine.Screen.width * this.vAncho;
         this.vbotonGuiTexture.guiTexture.pixelInset = insetWidth;
         var insetHeight = this.vbotonGuiTexture.guiTexture.pixelInset;
-        insetHeight.height = (float) (UnityEngine.Screen.height * this.vAlto);
+        insetHeight.height = UnityEngine.Screen.height * this.vAlto;
         this.vbotonGuiTexture.guiTexture.pixelInset = insetHeight;
     }
 
@@ -57,16 +57,16 @@ public class Posicionar1GuiTexture : MonoBehaviour
     public void OnGUI()
     {
         var insetX = this.vbotonGuiTexture.guiTexture.pixelInset;
-        insetX.x = (float) (UnityEngine.Screen.width * this.vPor100PosX);
+        insetX.x = UnityEngine.Screen.width * this.vPor100PosX;
         this.vbotonGuiTexture.guiTexture.pixelInset = insetX;
         var insetY = this.vbotonGuiTexture.guiTexture.pixelInset;
-        insetY.y = (float) (UnityEngine.Screen.height * this.vPor100PosY);
+        insetY.y = UnityEngine.Screen.height * this.vPor100PosY;
         this.vbotonGuiTexture.guiTexture.pixelInset = insetY;
         var insetWidth = this.vbotonGuiTexture.guiTexture.pixelInset;
-        insetWidth.width = (float) (UnityEngine.Screen.width * this.vAncho);
+        insetWidth.width = UnityEngine.Screen.width * this.vAncho;
         this.vbotonGuiTexture.guiTexture.pixelInset = insetWidth;
         var insetHeight = this.vbotonGuiTexture.guiTexture.pixelInset;
-        insetHeight.height = (float) (UnityEngine.Screen.height * this.vAlto);
+        insetHeight.height = UnityEngine.Screen.height * this.vAlto;
         this.vbotonGuiTexture.guiTexture.pixelInset = insetHeight;
     }
 }

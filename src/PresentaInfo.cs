@@ -55,11 +55,11 @@ public class PresentaInfo : MonoBehaviour
         // every Button drawn with this skin, not only the first.
         this.vGuiStyle = GUI.skin.GetStyle("Button");
         this.vGuiStyle.fontSize = this.vTamanoLetra;
-        GUI.Button(new Rect((float) (UnityEngine.Screen.width * this.vPosXBuenas), (float) (UnityEngine.Screen.height * this.vPosYBuenas), (float) (UnityEngine.Screen.width * this.vAnchoBoton), (float) (UnityEngine.Screen.height * this.vAltoBoton)), "OK:" + this.vActualizaBuenas, this.vGuiStyle);
-        GUI.Button(new Rect((float) (UnityEngine.Screen.width * this.vPosXMalas), (float) (UnityEngine.Screen.height * this.vPosYMalas), (float) (UnityEngine.Screen.width * this.vAnchoBoton), (float) (UnityEngine.Screen.height * this.vAltoBoton)), "X:" + this.vActualizaMalas);
-        GUI.Button(new Rect((float) (UnityEngine.Screen.width * this.vPosXRecord), (float) (UnityEngine.Screen.height * this.vPosYRecord), (float) (UnityEngine.Screen.width * this.vAnchoRecord), (float) (UnityEngine.Screen.height * this.vAltoBoton)), "Record:" + this.vRecord);
-        GUI.Button(new Rect((float) (UnityEngine.Screen.width * this.vPosXLevel), (float) (UnityEngine.Screen.height * this.vPosYLevel), (float) (UnityEngine.Screen.width * this.vAnchoLevel), (float) (UnityEngine.Screen.height * this.vAltoBoton)), "Level: " + this.vLevel);
-        GUI.Button(new Rect((float) (UnityEngine.Screen.width * this.vPosXSubLevel), (float) (UnityEngine.Screen.height * this.vPosYSubLevel), (float) (UnityEngine.Screen.width * this.vAnchoLevel), (float) (UnityEngine.Screen.height * this.vAltoBoton)), "Wave: " + this.vSubLevel);
+        GUI.Button(new Rect(UnityEngine.Screen.width * this.vPosXBuenas, UnityEngine.Screen.height * this.vPosYBuenas, UnityEngine.Screen.width * this.vAnchoBoton, UnityEngine.Screen.height * this.vAltoBoton), "OK:" + this.vActualizaBuenas, this.vGuiStyle);
+        GUI.Button(new Rect(UnityEngine.Screen.width * this.vPosXMalas, UnityEngine.Screen.height * this.vPosYMalas, UnityEngine.Screen.width * this.vAnchoBoton, UnityEngine.Screen.height * this.vAltoBoton), "X:" + this.vActualizaMalas);
+        GUI.Button(new Rect(UnityEngine.Screen.width * this.vPosXRecord, UnityEngine.Screen.height * this.vPosYRecord, UnityEngine.Screen.width * this.vAnchoRecord, UnityEngine.Screen.height * this.vAltoBoton), "Record:" + this.vRecord);
+        GUI.Button(new Rect(UnityEngine.Screen.width * this.vPosXLevel, UnityEngine.Screen.height * this.vPosYLevel, UnityEngine.Screen.width * this.vAnchoLevel, UnityEngine.Screen.height * this.vAltoBoton), "Level: " + this.vLevel);
+        GUI.Button(new Rect(UnityEngine.Screen.width * this.vPosXSubLevel, UnityEngine.Screen.height * this.vPosYSubLevel, UnityEngine.Screen.width * this.vAnchoLevel, UnityEngine.Screen.height * this.vAltoBoton), "Wave: " + this.vSubLevel);
     }
 
     public void fSetvActualizaBuenas(int pNuevoValor)
