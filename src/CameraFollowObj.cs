@@ -15,11 +15,9 @@ public class CameraFollowObj : MonoBehaviour{
 		// Only x follows the target. With vGoForward the camera leads by vDistanciaAdelante;
 		// otherwise it stays level with the target.
 		if(vGoForward){
-			var vPosicionCamaraX = vTransformObj.position.x + vDistanciaAdelante;
-			var vCamera = gameObject.transform.position;vCamera.x = vPosicionCamaraX;gameObject.transform.position = vCamera;
+			var vCamera = gameObject.transform.position;vCamera.x = vTransformObj.position.x + vDistanciaAdelante;gameObject.transform.position = vCamera;
 		}else{
-			var vPosicionCamaraAtras = vTransformObj.position.x;
-			var vCamera2 = gameObject.transform.position; vCamera2.x = vPosicionCamaraAtras; gameObject.transform.position = vCamera2;
+			var vCamera = gameObject.transform.position; vCamera.x = vTransformObj.position.x; gameObject.transform.position = vCamera;
 		}
 		
 	}

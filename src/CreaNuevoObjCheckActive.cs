@@ -14,10 +14,9 @@ public class CreaNuevoObjCheckActive : MonoBehaviour {
 	}
 	
 	public void creaNuevo () {
-		var vGOActive = true;				
 		// If the object is inactive when this runs, nothing is rescheduled and spawning stops for
 		// good.
-		if (gameObject.active == vGOActive){
+		if (gameObject.active){
 			// The index is always below Length because the int range excludes its upper bound.
 			vObjActual = Random.Range(0,vGameObjects.Length);			
 			Instantiate(vGameObjects[vObjActual],(gameObject.transform.position),(vGameObjects[vObjActual].transform.rotation));

@@ -11,7 +11,7 @@ public class DemoSceneCode : MonoBehaviour {
   public int EffectIndex = 0;
   
   public virtual void  Start (){
-	Transform inst = (Transform)(Instantiate(Effect[EffectIndex],new Vector3(0,0,0),Quaternion.identity));
+	Instantiate(Effect[EffectIndex],new Vector3(0,0,0),Quaternion.identity);
   }
   
   public virtual void  Update (){
@@ -24,7 +24,7 @@ public class DemoSceneCode : MonoBehaviour {
 		} else{
 			EffectIndex--;
 		}
-			Transform inst = (Transform)(Instantiate(Effect[EffectIndex],new Vector3(0,0,0),Quaternion.identity));
+			Instantiate(Effect[EffectIndex],new Vector3(0,0,0),Quaternion.identity);
 	}
 	if(Input.GetKeyDown(KeyCode.X)){
 		// X steps forward and wraps from 9 back to 0.
@@ -33,12 +33,12 @@ public class DemoSceneCode : MonoBehaviour {
 		} else{
 			EffectIndex = 0;
 		}
-			Transform inst = (Transform)(Instantiate(Effect[EffectIndex],new Vector3(0,0,0),Quaternion.identity));
+			Instantiate(Effect[EffectIndex],new Vector3(0,0,0),Quaternion.identity);
 	}
 	 //then can show immediately
 	if(Input.GetKeyDown(KeyCode.C)){
 		// C replays the current effect without changing the index.
-		Transform inst = (Transform)(Instantiate(Effect[EffectIndex],new Vector3(0,0,0),Quaternion.identity));
+		Instantiate(Effect[EffectIndex],new Vector3(0,0,0),Quaternion.identity);
 	}
   }
   public virtual void  Main (){

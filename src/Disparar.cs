@@ -20,7 +20,6 @@ public class Disparar : MonoBehaviour
 				punto = Instantiate (punto_prefab, hit.point, transform.rotation) as GameObject;
 				punto.rigidbody.AddRelativeForce (new Vector3 (0, 0, 15), ForceMode.Impulse);
  
-				Vector3 v1 = hit.point;
 				Quaternion rotla = Quaternion.identity;
  
 				// Without rotation the splash keeps the world orientation; with it, its up axis
@@ -29,7 +28,7 @@ public class Disparar : MonoBehaviour
  
 					rotla = Quaternion.FromToRotation (Vector3.up, hit.normal);
  
-				Instantiate (SplashObject, v1, rotla);
+				Instantiate (SplashObject, hit.point, rotla);
 			}
 		}
 	}

@@ -11,8 +11,7 @@ public class FlyWings : MonoBehaviour {
 	 var sizeChange = upSize - downSize;
 	 // PingPong gives 0 to 1, scaled by 1.5 and offset by -0.5, so the z scale swings between -0.5
 	 // and 1.
-	 var newTime = Mathf.PingPong(Time.time * freq, 1) * sizeChange + downSize;
-	 var newSize = newTime;	
+	 var newSize = Mathf.PingPong(Time.time * freq, 1) * sizeChange + downSize;
 	 Vector3 WingScale = wings.localScale;
 	 WingScale.z = newSize;
 	 wings.localScale = WingScale;

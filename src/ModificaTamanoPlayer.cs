@@ -27,36 +27,30 @@ public class ModificaTamanoPlayer : MonoBehaviour
             // press.
             if (vPlayer.localScale.x == 0.5f)
             {
-                int tmpIni = 1;
                 // localScale returns a copy, so each axis change must be written back through the
                 // property.
                 Vector3 tmpVector = vPlayer.localScale;
-                tmpVector.x = tmpIni;
+                tmpVector.x = 1;
                 vPlayer.localScale = tmpVector;
-                tmpIni = 1;
                 tmpVector = vPlayer.localScale;
-                tmpVector.y = tmpIni;
+                tmpVector.y = 1;
                 vPlayer.localScale = tmpVector;
-                tmpIni = 1;
                 tmpVector = vPlayer.localScale;
-                tmpVector.z = tmpIni;
+                tmpVector.z = 1;
                 vPlayer.localScale = tmpVector;
                 
             }
             else
             {
                 // Scale 0.5 halves the player on every axis; e.g. 1,1,1 becomes 0.5,0.5,0.5.
-                float tmpFinal = 0.5f;
                 Vector3 tmpVector = vPlayer.localScale;
-                tmpVector.x = tmpFinal;
+                tmpVector.x = 0.5f;
                 vPlayer.localScale = tmpVector;
-                tmpFinal = 0.5f;
                 tmpVector = vPlayer.localScale;
-                tmpVector.y = tmpFinal;
+                tmpVector.y = 0.5f;
                 vPlayer.localScale = tmpVector;
-                tmpFinal = 0.5f;
                 tmpVector = vPlayer.localScale;
-                tmpVector.z = tmpFinal;
+                tmpVector.z = 0.5f;
                 vPlayer.localScale = tmpVector;
             }
         }

@@ -19,10 +19,8 @@ public class PuntoAdicional : MonoBehaviour
     {
         ++Conteo.vConteo;
         this.audio.clip = this.vAudio;
-        var audioSource = (AudioSource) this.GetComponent("AudioSource");
-        this.vAudioSource = audioSource;
-        var audioClip = this.vAudio;
-        this.vAudioSource.clip = audioClip;
+        this.vAudioSource = (AudioSource) this.GetComponent("AudioSource");
+        this.vAudioSource.clip = this.vAudio;
         this.audio.Play();
         yield return new WaitForSeconds(this.audio.clip.length);
     }

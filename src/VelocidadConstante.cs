@@ -30,9 +30,8 @@ public class VelocidadConstante : MonoBehaviour
     /// </summary>
     public void Start()
     {
-        var speed = this.vVelocidadConstantePlayer;
         var velocity = this.gameObject.rigidbody.velocity;
-        velocity.x = (float) speed;
+        velocity.x = this.vVelocidadConstantePlayer;
         this.gameObject.rigidbody.velocity = velocity;
     }
 
@@ -45,9 +44,8 @@ public class VelocidadConstante : MonoBehaviour
             // A float compared with an int. Any small drift starts the reset.
             if (this.gameObject.rigidbody.velocity.x != this.vVelocidadConstantePlayer)
             {
-                var speed = this.vVelocidadConstantePlayer;
                 var velocity = this.gameObject.rigidbody.velocity;
-                velocity.x = (float) speed;
+                velocity.x = this.vVelocidadConstantePlayer;
                 this.gameObject.rigidbody.velocity = velocity;
             }
             this.vTiempoEspera = this.vFrameDefaultEspera;
@@ -63,9 +61,8 @@ public class VelocidadConstante : MonoBehaviour
         this.vAcelera = true;
         this.audio.Play();
         UnityEngine.Object.Instantiate(this.vEfectoDestruccion, this.transform.position, this.transform.rotation);
-        var speed = this.vVelocidadAcelerada;
         var velocity = this.gameObject.rigidbody.velocity;
-        velocity.x = (float) speed;
+        velocity.x = this.vVelocidadAcelerada;
         this.gameObject.rigidbody.velocity = velocity;
         yield return new WaitForSeconds(this.vTiempoAceleracion);
         this.vAcelera = false;
