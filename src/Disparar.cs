@@ -20,15 +20,15 @@ public class Disparar : MonoBehaviour
 				punto = Instantiate (punto_prefab, hit.point, transform.rotation) as GameObject;
 				punto.rigidbody.AddRelativeForce (new Vector3 (0, 0, 15), ForceMode.Impulse);
  
-				Quaternion rotla = Quaternion.identity;
+				Quaternion rotacion = Quaternion.identity;
  
 				// Without rotation the splash keeps the world orientation; with it, its up axis
 				// follows the hit surface normal.
 				if (UseRotation)
  
-					rotla = Quaternion.FromToRotation (Vector3.up, hit.normal);
+					rotacion = Quaternion.FromToRotation (Vector3.up, hit.normal);
  
-				Instantiate (SplashObject, hit.point, rotla);
+				Instantiate (SplashObject, hit.point, rotacion);
 			}
 		}
 	}

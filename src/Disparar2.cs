@@ -18,11 +18,11 @@ public class Disparar2 : MonoBehaviour
         // True on every frame the button is held, so one projectile spawns per frame.
         if (Input.GetKey(KeyCode.Mouse0))
         {
-            Rigidbody rigidbody = (Rigidbody)UnityEngine.Object.Instantiate(projectile, transform.position, transform.rotation);
-            rigidbody.velocity = transform.TransformDirection(new Vector3(0f, 0f, speed));
+            Rigidbody bala = (Rigidbody)UnityEngine.Object.Instantiate(projectile, transform.position, transform.rotation);
+            bala.velocity = transform.TransformDirection(new Vector3(0f, 0f, speed));
             // It spawns inside the shooter, so ignoring the root's collider prevents an immediate
             // hit.
-            Physics.IgnoreCollision(rigidbody.collider, transform.root.collider);
+            Physics.IgnoreCollision(bala.collider, transform.root.collider);
         }
     }
 

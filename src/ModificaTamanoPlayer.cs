@@ -29,29 +29,29 @@ public class ModificaTamanoPlayer : MonoBehaviour
             {
                 // localScale returns a copy, so each axis change must be written back through the
                 // property.
-                Vector3 tmpVector = vPlayer.localScale;
-                tmpVector.x = 1;
-                vPlayer.localScale = tmpVector;
-                tmpVector = vPlayer.localScale;
-                tmpVector.y = 1;
-                vPlayer.localScale = tmpVector;
-                tmpVector = vPlayer.localScale;
-                tmpVector.z = 1;
-                vPlayer.localScale = tmpVector;
+                Vector3 vEscala = vPlayer.localScale;
+                vEscala.x = 1;
+                vPlayer.localScale = vEscala;
+                vEscala = vPlayer.localScale;
+                vEscala.y = 1;
+                vPlayer.localScale = vEscala;
+                vEscala = vPlayer.localScale;
+                vEscala.z = 1;
+                vPlayer.localScale = vEscala;
                 
             }
             else
             {
                 // Scale 0.5 halves the player on every axis; e.g. 1,1,1 becomes 0.5,0.5,0.5.
-                Vector3 tmpVector = vPlayer.localScale;
-                tmpVector.x = 0.5f;
-                vPlayer.localScale = tmpVector;
-                tmpVector = vPlayer.localScale;
-                tmpVector.y = 0.5f;
-                vPlayer.localScale = tmpVector;
-                tmpVector = vPlayer.localScale;
-                tmpVector.z = 0.5f;
-                vPlayer.localScale = tmpVector;
+                Vector3 vEscala = vPlayer.localScale;
+                vEscala.x = 0.5f;
+                vPlayer.localScale = vEscala;
+                vEscala = vPlayer.localScale;
+                vEscala.y = 0.5f;
+                vPlayer.localScale = vEscala;
+                vEscala = vPlayer.localScale;
+                vEscala.z = 0.5f;
+                vPlayer.localScale = vEscala;
             }
         }
     }
