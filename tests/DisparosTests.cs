@@ -18,7 +18,7 @@ public class DisparosTests : Escena
 	static T Puesto<T>(string name, float x, float y, float z) where T : Component => En(name, x, y, z).AddComponent<T>();
 
 	[Fact]
-	public void J23_DisparoLanzaLaBalaDelColorElegido()
+	public void DisparoLanzaLaBalaDelColorElegido()
 	{
 		var disparo = Nuevo<Disparo>("Torreta");
 		disparo.gameObject.AddComponent<Collider>();
@@ -47,7 +47,7 @@ public class DisparosTests : Escena
 	}
 
 	[Fact]
-	public void J24_MantenerElBotonDisparaPuntosProyectilesYBombas()
+	public void MantenerElBotonDisparaPuntosProyectilesYBombas()
 	{
 		Nuevo<Camera>("Camara", "MainCamera");
 		var pared = Cosa("Pared");
@@ -81,7 +81,7 @@ public class DisparosTests : Escena
 	}
 
 	[Fact]
-	public void J25_EnemigosVenAlJugadorSeAcercanYDisparan()
+	public void EnemigosVenAlJugadorSeAcercanYDisparan()
 	{
 		var cocoon = Cosa("Cocoon");
 		cocoon.transform.position = new Vector3(0, 0, 20);
@@ -119,7 +119,7 @@ public class DisparosTests : Escena
 	}
 
 	[Fact]
-	public void J26_TorretasDisparanAlDetectarAlgoYEsperanEntreDisparos()
+	public void TorretasDisparanAlDetectarAlgoYEsperanEntreDisparos()
 	{
 		var atras = Puesto<RayoDetectaColision>("Torreta1", 0, 0, 0);
 		var adelante = Puesto<RayoDetectaColision2>("Torreta2", 10, 0, 0);
@@ -155,7 +155,7 @@ public class DisparosTests : Escena
 	}
 
 	[Fact]
-	public void J27_RayosQueRompenObstaculosYNavesQueDisparanMisiles()
+	public void RayosQueRompenObstaculosYNavesQueDisparanMisiles()
 	{
 		Puesto<RayoDetectaColisionCR>("Rayo", 0, 0, 0).vDireccion = new Vector3(1, 0, 0);
 		var muro = En("Muro", 3, 0, 0);
@@ -183,7 +183,7 @@ public class DisparosTests : Escena
 	}
 
 	[Fact]
-	public void J28_ProbandoAlternaElGeneradorYQuitaUnaNave()
+	public void ProbandoAlternaElGeneradorYQuitaUnaNave()
 	{
 		var prueba = Nuevo<probando>();
 		prueba.vGeneradorNaveEnemiga = Obj("Generador");
@@ -199,7 +199,7 @@ public class DisparosTests : Escena
 	}
 
 	[Fact]
-	public void J29_DestructoresYObjetosQueRompeSoloSuColor()
+	public void DestructoresYObjetosQueRompeSoloSuColor()
 	{
 		var destructor = Nuevo<Destructor>();
 		Host.Collide(destructor.gameObject, Cosa("Caja"));
@@ -222,7 +222,7 @@ public class DisparosTests : Escena
 	}
 
 	[Fact]
-	public void J30_ObjetosQueDestruyeLaEtiquetaDeSusDestructores()
+	public void ObjetosQueDestruyeLaEtiquetaDeSusDestructores()
 	{
 		var destructor = Prefab("Destructor", "Bala");
 		var efecto = Prefab("Efecto", "Efecto");
@@ -251,7 +251,7 @@ public class DisparosTests : Escena
 	}
 
 	[Fact]
-	public void J31_LaParedSeRompeAlEnesimoImpactoDeSuBala()
+	public void LaParedSeRompeAlEnesimoImpactoDeSuBala()
 	{
 		var pared = Nuevo<RompePared>("Pared");
 		pared.vNombreBala = "Bala(Clone)";
@@ -297,7 +297,7 @@ public class DisparosTests : Escena
 	}
 
 	[Fact]
-	public void J32_LaParedConGuardiasSoloCuentaImpactosSinGuardias()
+	public void LaParedConGuardiasSoloCuentaImpactosSinGuardias()
 	{
 		var guardia = Cosa("Guardia", "Guardia");
 		var pared = Nuevo<ParedConGuardias>("Pared");
@@ -321,7 +321,7 @@ public class DisparosTests : Escena
 	}
 
 	[Fact]
-	public void J33_AutoDestruccionAlTiempoDado()
+	public void AutoDestruccionAlTiempoDado()
 	{
 		Nuevo<AutoDestruccion>("Chispa").vTiempoAutoDestruccion = 0.5f;
 		Host.Frame(25);
@@ -331,7 +331,7 @@ public class DisparosTests : Escena
 	}
 
 	[Fact]
-	public void J34_GeneradoresCreanCopiasTrasEsperasAlAzar()
+	public void GeneradoresCreanCopiasTrasEsperasAlAzar()
 	{
 		var uno = Puesto<Crea1NuevoObj>("Uno", 1, 2, 3);
 		uno.vGameObjectNuevaEscena = Prefab("Nave1", "Nave1");

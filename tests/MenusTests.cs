@@ -7,7 +7,7 @@ public class MenusTests : Escena
 	static bool Dibujado(string texto) => GUI.drawn.Any(d => d.text == texto);
 
 	[Fact]
-	public void J1_MenuSiembraElNivelYSusBotonesCarganEscenas()
+	public void MenuSiembraElNivelYSusBotonesCarganEscenas()
 	{
 		var menu = Nuevo<Menu>();
 		Sonido(menu, 1);
@@ -24,7 +24,7 @@ public class MenusTests : Escena
 	}
 
 	[Fact]
-	public void J1_LastDuranteElClipCargaElNivelGuardado()
+	public void LastDuranteElClipCargaElNivelGuardado()
 	{
 		PlayerPrefs.SetString("NivelActual", "Level-3");
 		var menu = Nuevo<Menu>();
@@ -37,7 +37,7 @@ public class MenusTests : Escena
 	}
 
 	[Fact]
-	public void J2_ObjetosDeMenuSuenanYLuegoCargan()
+	public void ObjetosDeMenuSuenanYLuegoCargan()
 	{
 		PlayerPrefs.SetString("NivelActual", "Level-4");
 		var cargar = Nuevo<MenuCargarNivel>();
@@ -70,7 +70,7 @@ public class MenusTests : Escena
 	}
 
 	[Fact]
-	public void J3_LaGrillaTocaElClipDeCadaBotonYCargaLosCincoPrimeros()
+	public void LaGrillaTocaElClipDeCadaBotonYCargaLosCincoPrimeros()
 	{
 		var camara = Nuevo<AudioSource>("Camara", "MainCamera");
 		var grilla = Nuevo<LevelSelect>();
@@ -88,7 +88,7 @@ public class MenusTests : Escena
 	}
 
 	[Fact]
-	public void J4_LevelStartOnClickGuardaElNivelYTocaElClic()
+	public void LevelStartOnClickGuardaElNivelYTocaElClic()
 	{
 		var inicio = Nuevo<LevelStartOnClick>();
 		Sonido(inicio);
@@ -100,7 +100,7 @@ public class MenusTests : Escena
 	}
 
 	[Fact]
-	public void J5_SalirYLasTeclasHomeYAtras()
+	public void SalirYLasTeclasHomeYAtras()
 	{
 		var salir = Nuevo<Salir>();
 		Sonido(salir, 0.2f);
@@ -125,7 +125,7 @@ public class MenusTests : Escena
 	}
 
 	[Fact]
-	public void J6_SonidosAlClicYAlInicio()
+	public void SonidosAlClicYAlInicio()
 	{
 		var clic = Nuevo<PlayClickSound>();
 		Sonido(clic);
@@ -139,7 +139,7 @@ public class MenusTests : Escena
 	}
 
 	[Fact]
-	public void J7_SonidoOnOffAlternaYGuardaYLaMusicaLoRespeta()
+	public void SonidoOnOffAlternaYGuardaYLaMusicaLoRespeta()
 	{
 		var on = new Texture { name = "on" };
 		var off = new Texture { name = "off" };
@@ -174,7 +174,7 @@ public class MenusTests : Escena
 	}
 
 	[Fact]
-	public void J8_ResetKeysBorraSoloSuClave()
+	public void ResetKeysBorraSoloSuClave()
 	{
 		PlayerPrefs.SetInt("Record", 4);
 		PlayerPrefs.SetString("NivelActual", "Level-2");
@@ -186,7 +186,7 @@ public class MenusTests : Escena
 	}
 
 	[Fact]
-	public void J9_RecordsSeCreanSeMuestranYSeReinician()
+	public void RecordsSeCreanSeMuestranYSeReinician()
 	{
 		PlayerPrefs.SetInt("recCantidadEstrellas", 6);
 		Nuevo<CreaRecords>();
@@ -213,7 +213,7 @@ public class MenusTests : Escena
 	}
 
 	[Fact]
-	public void J9_CargarRecordsDejaLaEtiquetaSinClave()
+	public void CargarRecordsDejaLaEtiquetaSinClave()
 	{
 		var etiquetas = Obj("Etiquetas");
 		var huevos = etiquetas.AddComponent<MensajeBotonCantHuevos>();
@@ -226,7 +226,7 @@ public class MenusTests : Escena
 	}
 
 	[Fact]
-	public void J10_RegistraRecordSiembraConservaYSale()
+	public void RegistraRecordSiembraConservaYSale()
 	{
 		var registro = Nuevo<RegistraRecord>();
 		Sonido(registro, 0.2f);
@@ -247,7 +247,7 @@ public class MenusTests : Escena
 	}
 
 	[Fact]
-	public void J11_PanelesMuestranValoresEnFraccionesDePantalla()
+	public void PanelesMuestranValoresEnFraccionesDePantalla()
 	{
 		var panel = Nuevo<PresentaInfo>();
 		panel.vPosXBuenas = 0.05f;
@@ -278,7 +278,7 @@ public class MenusTests : Escena
 	}
 
 	[Fact]
-	public void J12_TargetDestroyerDestruyeLoQueLoGolpeaYNoBorraElRecord()
+	public void TargetDestroyerDestruyeLoQueLoGolpeaYNoBorraElRecord()
 	{
 		PlayerPrefs.SetInt("Record", 5);
 		var blanco = Nuevo<TargetDestroyer>();
@@ -297,7 +297,7 @@ public class MenusTests : Escena
 	}
 
 	[Fact]
-	public void J14_EtiquetasEnFraccionesDePantallaConSuLetra()
+	public void EtiquetasEnFraccionesDePantallaConSuLetra()
 	{
 		Application.LoadLevel("Level-3");
 		var tipos = new[] { typeof(MensajeBoton), typeof(MensajeBotonCantHuevos), typeof(MensajeBotonCantMisiles), typeof(MensajeBotonCantMonedas),
@@ -325,7 +325,7 @@ public class MenusTests : Escena
 	}
 
 	[Fact]
-	public void J15_TexturasYObjetosSeUbicanPorFraccionesDePantalla()
+	public void TexturasYObjetosSeUbicanPorFraccionesDePantalla()
 	{
 		var boton = Nuevo<GUITexture>("Boton");
 		var posicionar = Nuevo<Posicionar1GuiTexture>();

@@ -7,7 +7,7 @@ public class MovimientoTests : Escena
 	static void Cerca(Vector3 esperado, Vector3 real) => Assert.True(Vector3.Distance(esperado, real) < 1e-3f, $"{esperado} != {real}");
 
 	[Fact]
-	public void J35_CamaraYObjetosQueSiguenASuObjetivo()
+	public void CamaraYObjetosQueSiguenASuObjetivo()
 	{
 		var objetivo = Obj("Objetivo");
 		objetivo.transform.position = new Vector3(10, 0, 5);
@@ -36,7 +36,7 @@ public class MovimientoTests : Escena
 	}
 
 	[Fact]
-	public void J36_GirosAletasYFondoSiguenElTiempo()
+	public void GirosAletasYFondoSiguenElTiempo()
 	{
 		var automatico = Nuevo<RotarAutomaticamente>();
 		var za = Nuevo<RotarObjetoZA>();
@@ -56,7 +56,7 @@ public class MovimientoTests : Escena
 	}
 
 	[Fact]
-	public void J37_ImagenesQueSeAlternanResaltanYSeEligenAlAzar()
+	public void ImagenesQueSeAlternanResaltanYSeEligenAlAzar()
 	{
 		var parpadeo = Nuevo<SpriteFlicker>();
 		var sprite = parpadeo.gameObject.AddComponent<SpriteRenderer>();
@@ -85,7 +85,7 @@ public class MovimientoTests : Escena
 	}
 
 	[Fact]
-	public void J38_AnimacionesPorToqueYPorEjeVertical()
+	public void AnimacionesPorToqueYPorEjeVertical()
 	{
 		var animador = Nuevo<Animator>("Personaje");
 		var boton = Nuevo<AnimacionHacer_Bool>();
@@ -112,7 +112,7 @@ public class MovimientoTests : Escena
 	}
 
 	[Fact]
-	public void J39_ElBotonDeTamanoAlternaLaEscalaDelJugador()
+	public void ElBotonDeTamanoAlternaLaEscalaDelJugador()
 	{
 		var jugador = Obj("Jugador");
 		Nuevo<ModificaTamanoPlayer>().vPlayer = jugador.transform;
@@ -125,7 +125,7 @@ public class MovimientoTests : Escena
 	}
 
 	[Fact]
-	public void J40_ElPlanoPasaASerElPlanoCercanoDeLaCamara()
+	public void ElPlanoPasaASerElPlanoCercanoDeLaCamara()
 	{
 		var camara = Nuevo<Camera>("Camara");
 		camara.transform.position = new Vector3(0, 2, 0);
@@ -146,7 +146,7 @@ public class MovimientoTests : Escena
 	}
 
 	[Fact]
-	public void J41_DemoMuestraEfectosYDaLaVueltaEntreLosDiez()
+	public void DemoMuestraEfectosYDaLaVueltaEntreLosDiez()
 	{
 		var demo = Nuevo<DemoSceneCode>();
 		demo.Text1 = Nuevo<GUIText>();

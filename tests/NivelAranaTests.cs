@@ -6,7 +6,7 @@ using Xunit;
 public class NivelAranaTests : Escena
 {
 	[Fact]
-	public void J19_BalasEnemigasMatanAlJugadorGuardanRecordsYMuestranElAnuncio()
+	public void BalasEnemigasMatanAlJugadorGuardanRecordsYMuestranElAnuncio()
 	{
 		var p = Nivel();
 		Assert.True(InterstitialAd.last.IsLoaded());
@@ -33,7 +33,7 @@ public class NivelAranaTests : Escena
 	}
 
 	[Fact]
-	public void J13_PuntoAdicionalCuentaCadaClicYTocaSuClip()
+	public void PuntoAdicionalCuentaCadaClicYTocaSuClip()
 	{
 		var punto = Nuevo<PuntoAdicional>();
 		Sonido(punto);
@@ -47,7 +47,7 @@ public class NivelAranaTests : Escena
 	}
 
 	[Fact]
-	public void J39_BotonesCambianAlturaYDistanciaDeLaCamaraQueSigue()
+	public void BotonesCambianAlturaYDistanciaDeLaCamaraQueSigue()
 	{
 		var jugador = Obj("Jugador");
 		var sigue = Nuevo<SmoothFollow>("Camara", "MainCamera");
@@ -71,7 +71,7 @@ public class NivelAranaTests : Escena
 	}
 
 	[Fact]
-	public void J16_RecogerEstrellasHuevosTelasMedicinaYNivel()
+	public void RecogerEstrellasHuevosTelasMedicinaYNivel()
 	{
 		var p = Nivel();
 		var root = p.gameObject;
@@ -91,7 +91,7 @@ public class NivelAranaTests : Escena
 	}
 
 	[Fact]
-	public void J16_FinalCargaAlAlcanzarAmbosTotalesAunqueSobren()
+	public void FinalCargaAlAlcanzarAmbosTotalesAunqueSobren()
 	{
 		var r = Nivel().GetComponent<Recursos>();
 		r.vCantidadEstrellas = 1;
@@ -104,7 +104,7 @@ public class NivelAranaTests : Escena
 	}
 
 	[Fact]
-	public void J17_BotonesLanzanTelasDesdeElDisparadorHastaAgotarlas()
+	public void BotonesLanzanTelasDesdeElDisparadorHastaAgotarlas()
 	{
 		var p = Nivel();
 		var root = p.gameObject;
@@ -133,7 +133,7 @@ public class NivelAranaTests : Escena
 	}
 
 	[Fact]
-	public void J18_MoscasAplastadasDanEstrellaYHuevoCadaQuince()
+	public void MoscasAplastadasDanEstrellaYHuevoCadaQuince()
 	{
 		Nivel();
 		var clip = new AudioClip { name = "aplasta" };
@@ -167,7 +167,7 @@ public class NivelAranaTests : Escena
 	}
 
 	[Fact]
-	public void J19_LaBarraSeLimitaLaAlarmaSuenaEnCeroYElAbismoMata()
+	public void LaBarraSeLimitaLaAlarmaSuenaEnCeroYElAbismoMata()
 	{
 		var p = Nivel();
 		var prueba = Nuevo<ProbandoAsigImgEnergia>();
@@ -188,7 +188,7 @@ public class NivelAranaTests : Escena
 	}
 
 	[Fact]
-	public void J20_DosSaltosHastaTocarElPisoYSonidoDeContactoEnTierra()
+	public void DosSaltosHastaTocarElPisoYSonidoDeContactoEnTierra()
 	{
 		var cuerpo = Nuevo<Rigidbody>("Jugador");
 		var salto = Nuevo<Jump>("Salto", "Jump");
@@ -216,7 +216,7 @@ public class NivelAranaTests : Escena
 	}
 
 	[Fact]
-	public void J21_EmpujeVelocidadConstanteConAceleracionYVelocidadInicial()
+	public void EmpujeVelocidadConstanteConAceleracionYVelocidadInicial()
 	{
 		var adelante = Nuevo<Forward>();
 		adelante.vPlayerRB = adelante.gameObject.AddComponent<Rigidbody>();
@@ -245,7 +245,7 @@ public class NivelAranaTests : Escena
 	}
 
 	[Fact]
-	public void J22_PerderVidasCaerYGolpesQueQuitanEnergia()
+	public void PerderVidasCaerYGolpesQueQuitanEnergia()
 	{
 		DestruyePlayer Jugador()
 		{
